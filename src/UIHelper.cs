@@ -3,6 +3,11 @@ using UnityEngine.SceneManagement;
 using ChartboostSDK;
 public class UIHelper : MonoBehaviour
 {
+    /// <summary>
+    /// the store page that RateUs opens
+    /// </summary>
+    public string storeUrl;
+
     public UIHelper()
     {
     }
@@ -23,7 +28,7 @@ public class UIHelper : MonoBehaviour
 
     public void RateUs()
     {
-
+        OpenUrl(storeUrl);
     }
 
     public void OpenUrl(string url)
