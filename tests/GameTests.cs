@@ -85,7 +85,8 @@ public class GameTests
         var obstacle = Scenes.obstacle.GetComponent<MeshRenderer>();
         Assert.False(obstacle.enabled);
         Scenes.Run(8);
-        Assert.Equal("True 4 1:27", $"{obstacle.enabled} {Scenes.distance.text} {Scenes.time.text}");
+        Assert.True(obstacle.enabled);
+        Assert.Equal("4 1:27", Scenes.distance.text + " " + Scenes.time.text);
         Scenes.ui.SetObjectActive(Scenes.pauseMenu);
         Assert.True(AdNetwork.banner.visible);
         Scenes.ui.setActiveFalse(Scenes.pauseMenu);
