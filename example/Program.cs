@@ -3,12 +3,8 @@ using UnityEngine;
 
 Debug.Log("== Menu, scene 0");
 Scenes.Menu();
-var ui = Scenes.ui;
-ui.OpenUrl("https://example.com/news");
-ui.RateUs();
-ui.setActiveFalse(ui.gameObject);
-ui.SetObjectActive(ui.gameObject);
-ui.loadLevel(1);
+Scenes.ui.RateUs();
+Scenes.ui.loadLevel(1);
 
 Debug.Log("== Vehicle selection, scene 1");
 var selection = Scenes.Selection();

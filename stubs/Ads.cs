@@ -1,5 +1,4 @@
-// Stand-ins for the ad SDKs: Unity Ads, Chartboost and Google Mobile Ads (AdMob). Each prints what
-// it shows.
+// Stand-ins for the ad SDKs (Unity Ads, Chartboost, Google Mobile Ads); each prints what it shows.
 using UnityEngine;
 
 namespace UnityEngine.Advertisements
