@@ -23,7 +23,7 @@ var lvlMgr = Scenes.Level(10, 60);
 for (int second = 1; second <= 6; second++)
 {
     Scenes.Run(4);
-    Debug.Log($"car at {Scenes.car.transform.position.z}, zombie at {Scenes.zombie.transform.position.z}, obstacle shown {Scenes.obstacle.GetComponent<MeshRenderer>().enabled}, distance {Scenes.distance.text}, time {Scenes.time.text}");
+    Debug.Log($"car at {Scenes.car.transform.position.z}, zombie at {Scenes.zombie.transform.position.z}, obstacle shown {Scenes.obstacles[0].enabled}, distance {Scenes.distance.text}, time {Scenes.time.text}");
 }
 Debug.Log($"fail dialog {lvlMgr.failDialog.activeSelf}, car paused {Scenes.car.GetComponent<Rigidbody>().isKinematic}");
 Scenes.ui.SetObjectActive(Scenes.pauseMenu);

@@ -5,7 +5,9 @@ using UnityStandardAssets.Cameras;
 
 public static class Scenes
 {
-    public static GameObject car, obstacle, pauseMenu;
+    public static GameObject car, pauseMenu;
+    public static MeshRenderer[] obstacles;
+    public static BasicRayCast cameraRay;
     public static Zombie zombie;
     public static Text distance, time;
     public static UIHelper ui;
@@ -73,16 +75,18 @@ public static class Scenes
         zombie.timeToKillPlayer = 2;
         body.SetActive(true);
 
-        // The camera rides 6 behind the car; the obstacle stands between them until the camera passes it.
-        var cameraRay = Add<BasicRayCast>("camera");
+        // The camera rides 6 behind the car; the obstacles stand between them until the camera passes.
+        cameraRay = Add<BasicRayCast>("camera");
         cameraRay.transform.position = new Vector3(0, 0, -6);
         cameraRay.transform.parent = car.transform;
         var removal = cameraRay.gameObject.AddComponent<CameraObseticalRemoval>();
         (removal.cameraRay, removal.validTags) = (cameraRay, new[] { "Player" });
-        obstacle = new GameObject("obstacle");
-        obstacle.transform.position = new Vector3(0, 0, -3);
-        obstacle.AddComponent<Collider>();
-        obstacle.AddComponent<MeshRenderer>();
+        obstacles = new[] { Add<MeshRenderer>("obstacle"), Add<MeshRenderer>("obstacle") };
+        for (int i = 0; i < 2; i++)
+        {
+            obstacles[i].transform.position = new Vector3(0, 0, i - 3);
+            obstacles[i].gameObject.AddComponent<Collider>();
+        }
 
         var traved = Add<DistanceTraved>("distance traved");
         distance = Add<Text>("distance");

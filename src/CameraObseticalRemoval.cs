@@ -24,11 +24,11 @@ public class CameraObseticalRemoval : MonoBehaviour {
     }
     // Update is called once per frame
     void Update () {
-        bool skipIteration = false; 
+        bool skipIteration = !cameraRay.rayHitCollider; 
         // With an empty validTags array, every object the ray hits gets hidden.
         foreach(string v in validTags)
         {
-            if(cameraRay.rayHitCollider.tag == v)
+            if(skipIteration || cameraRay.rayHitCollider.tag == v)
             {
                 skipIteration = true;
                 break;
@@ -36,7 +36,9 @@ public class CameraObseticalRemoval : MonoBehaviour {
         }
         if(!skipIteration)
         {
-            // Only the most recently hidden object is remembered, so only it is shown again.
+            // The object hidden before is shown again when the ray moves on to another.
+            if(hittedObjected)
+                hittedObjected.GetComponent<MeshRenderer>().enabled = true;
             hittedObjected = cameraRay.rayHitCollider.gameObject;
             // The hit object must carry a MeshRenderer.
             hittedObjected.GetComponent<MeshRenderer>().enabled = false;

@@ -78,15 +78,17 @@ public class GameTests
     }
 
     [Fact]
-    public void LevelHidesTheObstacleShowsDistanceTimeAndPauseAds()
+    public void LevelHidesTheObstaclesShowsDistanceTimeAndPauseAds()
     {
         Scenes.Level(100, 90);
         Scenes.Run(1);
-        var obstacle = Scenes.obstacle.GetComponent<MeshRenderer>();
-        Assert.False(obstacle.enabled);
-        Scenes.Run(8);
-        Assert.True(obstacle.enabled);
-        Assert.Equal("4 1:27", Scenes.distance.text + " " + Scenes.time.text);
+        Assert.False(Scenes.obstacles[0].enabled);
+        Scenes.cameraRay.rayLength = 1;
+        Scenes.Run(1);
+        Assert.True(Scenes.obstacles[0].enabled);
+        Scenes.Run(5);
+        Assert.True(Scenes.obstacles[0].enabled && !Scenes.obstacles[1].enabled);
+        Assert.Equal("3 1:28", Scenes.distance.text + " " + Scenes.time.text);
         Scenes.ui.SetObjectActive(Scenes.pauseMenu);
         Assert.True(AdNetwork.banner.visible);
         Scenes.ui.setActiveFalse(Scenes.pauseMenu);
@@ -98,6 +100,7 @@ public class GameTests
     {
         var lvlMgr = Scenes.Level(100, 3);
         Scenes.Run(13);
+        Assert.DoesNotContain("Exception", log.ToString());
         lvlMgr.levelFailed(Scenes.zombie.gameObject);
         Assert.Equal(100, Scenes.zombie.transform.position.z);
         Assert.False(lvlMgr.failDialog.activeSelf);
