@@ -90,8 +90,6 @@ public class Zombie : Enemy {
     private void AttachZombie()
     {
 
-        Vector3 offset = zombieRayCast.rayHitInfo.point;
-                
         // Snaps to the hit point, 0.8 back along world z.
         gameObject.transform.position = new  Vector3 (zombieRayCast.rayHitInfo.point.x, zombieRayCast.rayHitInfo.point.y, zombieRayCast.rayHitInfo.point.z - .8f);
 
