@@ -20,12 +20,8 @@ public class DistanceUpdater : MonoBehaviour
 
         distance = distanceScript.distanceCovered;
 
-        string DistanceValue = string.Empty;
-
         // Casting to int truncates toward zero, so 12.9 shows as 12; the text is rebuilt every
         // frame.
-        DistanceValue += (int)distance;
-
-        gameObject.GetComponent<Text>().text = DistanceValue;
+        gameObject.GetComponent<Text>().text = ((int)distance).ToString();
     }
 }
